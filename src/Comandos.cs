@@ -20,11 +20,10 @@ namespace Nexus_Command
             if (index < 0)
                 command = command + Convert.ToChar(ENQ);
 
-            int l = command.Length;
             int sumaASCIIHex = 0;
             // Each byte is weighted by its 1-based position, so STX,'A',ENQ sums to
             // 2*1+65*2+5*3=147.
-            for (int i = 0; i < l; ++i)
+            for (int i = 0; i < command.Length; ++i)
                 sumaASCIIHex += Encoding.ASCII.GetBytes(command.Substring(i, 1))[0] * (i + 1);
 
             String fchk = String.Format("0000{0}", sumaASCIIHex.ToString("X"));
